@@ -1,0 +1,130 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+/// <summary>
+/// Loading screen with a progress bar, either filled by a fixed step or driven by an async scene
+/// load.
+/// </summary>
+public class CargandoNivel : MonoBehaviour 
+{
+    private AsyncOperation ao;
+
+    public GameObject loadingScreenBG;
+    public Slider progressBar;
+    public Text textLoading;
+
+    public bool isFakeLoadingBar;
+    public float fakeIncrement, fakeTiming;
+
+
+
+	// Use this for initialization
+	void Start () 
+    {
+       
+	}
+	
+	// Update is called once per frame
+	void Update () 
+    {
+	   
+	}
+
+    /// <summary>
+    /// The fill loop runs inside a single frame, so the bar jumps straight to its end value.
+    /// </summary>
+    public void LoadLevel01()
+    {
+        
+            loadingScreenBG.SetActive(true);
+            progressBar.gameObject.SetActive(true);
+            textLoading.gameObject.SetActive(true);
+
+
+            textLoading.text = "Cargando...";
+
+
+
+        // Exits only when the value is exactly 1; a Slider clamps to its max, so this assumes max
+        // is 1 and fakeIncrement is positive.
+        while (progressBar.value != 1)
+        {
+            progressBar.value += fakeIncrement;
+        }
+
+
+    }
+    /// <summary>
+    /// Waits one second, then loads build index 1 while holding activation until a key is pressed.
+    /// </summary>
+    IEnumerator LoadLevelWithRealProgress()
+    {
+        yield return new WaitForSeconds(1.0f);
+
+        ao = SceneManager.LoadSceneAsync(1);
+
+        // With activation held back, progress stops at 0.9 and isDone stays false until activation
+        // is allowed.
+        ao.allowSceneActivation = false;
+
+
+        while (!ao.isDone)
+        {
+            progressBar.value = ao.progress;
+
+            // Exact float comparison against the 0.9 value reported while activation is held.
+            if (ao.progress == 0.9f)
+            {
+                progressBar.value = 1;
+                textLoading.text = "Press 'F' Continuar...";
+                // GetKeyDown is true only for the frame the key goes down, so checking it each
+                // frame here is required.
+                if (Input.GetKeyDown(KeyCode.F))
+                {
+                    ao.allowSceneActivation = true;
+                }  
+            }
+
+            Debug.Log(ao.progress);
+
+            yield return null;
+
+        }
+    }
+    /// <summary>
+    /// Steps the bar by fakeIncrement every fakeTiming seconds, then waits for a key before loading
+    /// "game".
+    /// </summary>
+    IEnumerator LoadLevelWithFakeProgress()
+    {
+       
+        yield return new WaitForSeconds(1.0f);
+        
+
+        // Same exact-1 exit as LoadLevel01; a zero increment never leaves this loop.
+        while (progressBar.value != 1)
+        {
+           
+            progressBar.value += fakeIncrement;
+            yield return new WaitForSeconds(fakeTiming);
+        }
+
+        while (progressBar.value == 1)
+        {
+            textLoading.text = "Press 'F' Continuar...";
+            yield return new WaitForSeconds(fakeTiming);
+            // Checked only after a fakeTiming wait, so a press during that wait is missed; the
+            // prompt text says F but this tests Space.
+            if(Input.GetKeyDown(KeyCode.Space))
+            {
+                SceneManager.LoadScene("game");
+            }
+            
+            yield return null;
+        }
+    }
+
+        
+}

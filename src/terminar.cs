@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+/// <summary>
+/// Finish-line trigger: fires on any collider entering, with no tag check, so each entry restarts
+/// the end sequence.
+/// </summary>
+public class terminar : MonoBehaviour {
+	public AudioSource AudioArriba, AudioAbajo;
+	public AudioSource audio;
+	public GameObject canvaFin;
+	void OnTriggerEnter2D(Collider2D other){
+		AudioArriba.Stop ();
+		AudioAbajo.Stop ();
+		MoverFondo.moverScroll = 2;
+		MoverFondoCiudad.moverScroll2 = 2;
+		MoverElravel.inicia = 3;
+		canvaFin.SetActive (true);
+		audio.Play ();
+		StartCoroutine(Example());
+	}
+	IEnumerator Example() {
+		// Seven-second pause lets the end screen and closing sound play before resetting statics.
+		yield return new WaitForSeconds(7);
+		CamaraElravel.n = 3;
+		MoverFondo.fon1 = 0;
+		MoverFondoCiudad.fon2 = 0;
+		Puntos.puntos = 0;
+		puntosMision2.puntos2 = 0;
+		puntosMision3.puntos4 = 0;
+		// Static fields survive scene loads, so they are reset before the menu loads.
+		SceneManager.LoadScene("Menu");
+	}
+}
