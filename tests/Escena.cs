@@ -1,0 +1,43 @@
+using UnityEngine;
+using Xunit;
+
+// The game's state is in statics and the stand-in keeps one scene: no test runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts on a new scene, with the game's statics as a new run has them.
+/// </summary>
+public abstract class Escena
+{
+    protected Escena()
+    {
+        Host.Reset();
+        MoverElravel.inicia = 3;
+        MoverElravel.velocidadMovimiento = 2.5f;
+        MoverElravel.ElravelMoviendose = false;
+        contador3.ActivarFondo = false;
+        Puntos.puntos = 0;
+        Puntos.mision1Completado = false;
+        controlPuntos.mision2Inicia = false;
+        puntosMision2.puntos2 = 0;
+        puntosMision2.mision3Inicia = false;
+        puntosMision3.puntos4 = 0;
+        CamaraElravel.n = 1;
+        mar.enMar = false;
+        GeneradorPlataformas.activarGenerador = true;
+        MoverGUI.itemBeginDragged = null;
+    }
+
+    protected static GameObject Objeto(bool activo = true, string tag = "Untagged")
+    {
+        GameObject objeto = new GameObject();
+        objeto.tag = tag;
+        objeto.SetActive(activo);
+        return objeto;
+    }
+
+    protected static void Correr(float segundos, float paso = 0.25f)
+    {
+        for (float t = 0; t < segundos; t += paso) Host.Frame(paso);
+    }
+}
