@@ -33,7 +33,7 @@ public class CargandoNivel : MonoBehaviour
 	}
 
     /// <summary>
-    /// The fill loop runs inside a single frame, so the bar jumps straight to its end value.
+    /// Shows the loading screen, then fills the bar by a fixed step or by the async load.
     /// </summary>
     public void LoadLevel01()
     {
@@ -47,11 +47,13 @@ public class CargandoNivel : MonoBehaviour
 
 
 
-        // Exits only when the value is exactly 1; a Slider clamps to its max, so this assumes max
-        // is 1 and fakeIncrement is positive.
-        while (progressBar.value != 1)
+        if (isFakeLoadingBar)
         {
-            progressBar.value += fakeIncrement;
+            StartCoroutine(LoadLevelWithFakeProgress());
+        }
+        else
+        {
+            StartCoroutine(LoadLevelWithRealProgress());
         }
 
 
@@ -103,7 +105,8 @@ public class CargandoNivel : MonoBehaviour
         yield return new WaitForSeconds(1.0f);
         
 
-        // Same exact-1 exit as LoadLevel01; a zero increment never leaves this loop.
+        // Exits only when the value is exactly 1; a Slider clamps to its max, so this assumes max
+        // is 1 and fakeIncrement is positive: a zero increment never leaves this loop.
         while (progressBar.value != 1)
         {
            
@@ -114,10 +117,8 @@ public class CargandoNivel : MonoBehaviour
         while (progressBar.value == 1)
         {
             textLoading.text = "Press 'F' Continuar...";
-            yield return new WaitForSeconds(fakeTiming);
-            // Checked only after a fakeTiming wait, so a press during that wait is missed; the
-            // prompt text says F but this tests Space.
-            if(Input.GetKeyDown(KeyCode.Space))
+            // GetKeyDown is true only for the frame the key goes down, so it is checked each frame.
+            if(Input.GetKeyDown(KeyCode.F))
             {
                 SceneManager.LoadScene("game");
             }

@@ -25,7 +25,7 @@ public class DetectorDeBoton : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        // SaltarPulsado follows the button both ways, true while held and false once released.
+        // Each flag follows its button both ways, true while held and false once released.
         if (BotonSaltar.pulsado)
         {
             SaltarPulsado = true;
@@ -34,17 +34,24 @@ public class DetectorDeBoton : MonoBehaviour {
         {
             SaltarPulsado = false;
         }
-        // Left and right are only ever set to true here; this script never clears them.
         if (BotonIzquierda.pulsado)
         {
             IzquierdaPulsado = true;
            
       
         }
+        else
+        {
+            IzquierdaPulsado = false;
+        }
         if (BotonDerecha.pulsado)
         {
             DerechaPulsado = true;
          
+        }
+        else
+        {
+            DerechaPulsado = false;
         }
     }
 }

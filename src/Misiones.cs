@@ -30,8 +30,10 @@ public class Misiones : MonoBehaviour {
         canvaMisiones.SetActive(false);
         canvaBotonTouch.SetActive(true);
 
-        // The platforms stay off here; only the touch controls and the countdown come back.
+        // The touch controls, the countdown and the platforms come back.
         canvaCont3.SetActive(true);
+        Plataforma.SetActive(true);
+        Plataforma2.SetActive(true);
        
     }
 }

@@ -23,13 +23,9 @@ public class MoverGUI : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDrag
 	void Update () 
     {
 
-	    // For debugging only: a touch that begins logs "Dedo toca pantalla" twice, once here and
-	    // once in the switch.
+	    // For debugging only: logs each touch phase once.
 	    foreach (Touch toque in Input.touches)
         {
-            if (toque.phase == TouchPhase.Began)
-                Debug.Log("Dedo toca pantalla");
-
             // Stationary and Canceled touches are not logged.
             switch (toque.phase)
             {

@@ -19,6 +19,7 @@ public class RegresaMenuBoton : MonoBehaviour
         CamaraElravel.n = 3;
         MoverFondo.fon1 = 0;
         MoverFondoCiudad.fon2 = 0;
+        Puntos.puntos = 0;
         puntosMision2.puntos2 = 0;
         puntosMision3.puntos4 = 0;
         MoverElravel.inicia = 3;

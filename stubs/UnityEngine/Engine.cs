@@ -269,7 +269,7 @@ namespace UnityEngine
 
     public enum TouchPhase { Began, Moved, Ended }
 
-    public enum KeyCode { F, Space }
+    public enum KeyCode { F }
 
     public class Camera : Behaviour
     {
