@@ -12,6 +12,10 @@ public abstract class Escena
     protected Escena()
     {
         Host.Reset();
+        JalmeraTocado.JalmeraJuega = ElravelTocado.ElravelJuega = DaltabexTocado.DaltabexJuega = false;
+        DetectorJugador.JugadorInstanciado = null;
+        ElementoInteractivoBotons.pulsado = ElementoInteractivoBotonsDerecha.pulsado = ElementoInteractivoBotonsIzquierda.pulsado = false;
+        DetectorDeBoton.SaltarPulsado = DetectorDeBoton.IzquierdaPulsado = DetectorDeBoton.DerechaPulsado = false;
         MoverElravel.inicia = 3;
         MoverElravel.velocidadMovimiento = 2.5f;
         MoverElravel.ElravelMoviendose = false;
@@ -24,6 +28,7 @@ public abstract class Escena
         puntosMision3.puntos4 = 0;
         CamaraElravel.n = 1;
         mar.enMar = false;
+        MoverFondo.moverScroll = MoverFondo.fon1 = MoverFondoCiudad.moverScroll2 = MoverFondoCiudad.fon2 = 0;
         GeneradorPlataformas.activarGenerador = true;
         MoverGUI.itemBeginDragged = null;
     }
@@ -34,6 +39,29 @@ public abstract class Escena
         objeto.tag = tag;
         objeto.SetActive(activo);
         return objeto;
+    }
+
+    protected static GameObject Prefab(string tag)
+    {
+        GameObject prefab = new GameObject(tag, false);
+        prefab.tag = tag;
+        return prefab;
+    }
+
+    protected static Collider2D Contacto(string tag) => Objeto(true, tag).AddComponent<Collider2D>();
+
+    /// <summary>An instructions button with every object it turns on or off assigned, all off.</summary>
+    protected static ElementoInteractivo Boton()
+    {
+        ElementoInteractivo boton = Objeto().AddComponent<ElementoInteractivo>();
+        boton.canvaInstrucciones = Objeto(false);
+        boton.canvaCont3 = Objeto(false);
+        boton.activarCanvaTouch = Objeto(false);
+        boton.reto = Objeto(false);
+        boton.puntos = Objeto(false);
+        boton.image = Objeto(false);
+        boton.BotonPausa = Objeto(false);
+        return boton;
     }
 
     protected static void Correr(float segundos, float paso = 0.25f)
