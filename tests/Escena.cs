@@ -64,6 +64,16 @@ public abstract class Escena
         return boton;
     }
 
+    protected static GeneradorObstaculos Barril()
+    {
+        GeneradorObstaculos barril = Objeto().AddComponent<GeneradorObstaculos>();
+        barril.audioExplosion = barril.gameObject.AddComponent<AudioSource>();
+        barril.Mensaje = Prefab("Mensaje");
+        barril.AnimBarril = Prefab("Anim");
+        barril.PosicionDelMensaje = Objeto();
+        return barril;
+    }
+
     protected static void Correr(float segundos, float paso = 0.25f)
     {
         for (float t = 0; t < segundos; t += paso) Host.Frame(paso);

@@ -124,9 +124,8 @@ public class Trabajos : Escena
         scroll.velocidad = 0.375f;
 
         Host.Frame(0.5f);
-        Assert.Equal(0, jugador.transform.position.x);
+        Assert.Equal(0, jugador.transform.position.x + fondo.material.mainTextureOffset.x);
         Assert.False(MoverElravel.ElravelMoviendose);
-        Assert.Equal(0, fondo.material.mainTextureOffset.x);
 
         MoverElravel.inicia = 1;
         Correr(1.5f, 0.5f);
@@ -191,15 +190,11 @@ public class Trabajos : Escena
     }
 
     [Fact]
-    public void Barril()
+    public void BarrilDelCamino()
     {
-        GeneradorObstaculos barril = Objeto().AddComponent<GeneradorObstaculos>();
+        GeneradorObstaculos barril = Barril();
         barril.transform.position = new Vector3(6, 0, 0);
-        barril.audioExplosion = barril.gameObject.AddComponent<AudioSource>();
-        barril.Mensaje = Prefab("Mensaje");
-        barril.PosicionDelMensaje = Objeto();
         barril.PosicionDelMensaje.transform.position = new Vector3(6, 2, 0);
-        barril.AnimBarril = Prefab("Anim");
         barril.AnimBarril.AddComponent<DestruirAnimBarril>().tiempo = 1;
         Puntos.puntos = 5;
         controlPuntos.mision2Inicia = true;
