@@ -1,7 +1,6 @@
 // Plays the host's part: builds the game scene from the real scripts, taps the instructions away
 // and runs about 8 seconds of frames, printing the run once a second.
 using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
