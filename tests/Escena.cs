@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The game's state is in statics and the stand-in keeps one scene: no test runs beside another.
@@ -9,6 +10,8 @@ using Xunit;
 /// </summary>
 public abstract class Escena
 {
+    protected const string Captura = "/sdcard/Android/data/com.Elravel.SurvivorGame/files/SurvivorGame0.png";
+
     protected Escena()
     {
         Host.Reset();
@@ -72,6 +75,26 @@ public abstract class Escena
         barril.AnimBarril = Prefab("Anim");
         barril.PosicionDelMensaje = Objeto();
         return barril;
+    }
+
+    protected static void Sumar(int dato)
+    {
+        NotificationCenter.DefaultCenter().PostNotification(null, "IncrementarPuntos", dato);
+        Host.Frame(0.25f);
+    }
+
+    protected static CargandoNivel PantallaDeCarga(bool falsa)
+    {
+        CargandoNivel carga = Objeto().AddComponent<CargandoNivel>();
+        carga.loadingScreenBG = Objeto(false);
+        carga.progressBar = Objeto(false).AddComponent<Slider>();
+        carga.textLoading = Objeto(false).AddComponent<Text>();
+        carga.isFakeLoadingBar = falsa;
+        carga.fakeIncrement = carga.fakeTiming = 0.5f;
+        carga.LoadLevel01();
+        Assert.True(carga.loadingScreenBG.activeSelf && carga.progressBar.gameObject.activeSelf && carga.textLoading.gameObject.activeSelf);
+        Assert.Equal("Cargando...", carga.textLoading.text);
+        return carga;
     }
 
     protected static void Correr(float segundos, float paso = 0.25f)

@@ -36,10 +36,10 @@ public class Reglas : Escena
         Host.Frame(0.25f);
         Puntos.puntos = 38;
 
-        Trabajos.Sumar(5);
+        Sumar(5);
         Assert.Equal(43, Puntos.puntos);
         Assert.False(Puntos.mision1Completado);
-        Trabajos.Sumar(5);
+        Sumar(5);
         Assert.Equal(43, Puntos.puntos);
         Assert.True(Puntos.mision1Completado);
     }
@@ -83,7 +83,7 @@ public class Reglas : Escena
     [Fact]
     public void CompartirSinCapturaFallaSinLlamarAAndroid()
     {
-        File.Delete(Trabajos.Captura);
+        File.Delete(Captura);
         CompartirFacebook compartir = Objeto().AddComponent<CompartirFacebook>();
         Assert.ThrowsAny<IOException>(() => compartir.OnShareClicked());
         Assert.Empty(AndroidJavaClass.currentActivity.calls);
@@ -113,7 +113,7 @@ public class Reglas : Escena
     [Fact]
     public void PantallaDeCargaConLaCargaReal()
     {
-        CargandoNivel carga = Trabajos.PantallaDeCarga(false);
+        CargandoNivel carga = PantallaDeCarga(false);
         Correr(1.5f);
         Assert.Equal(0.5f, carga.progressBar.value);
         Correr(1);

@@ -11,8 +11,6 @@ using Xunit;
 /// </summary>
 public class Trabajos : Escena
 {
-    public const string Captura = "/sdcard/Android/data/com.Elravel.SurvivorGame/files/SurvivorGame0.png";
-
     [Fact]
     public void ElegirPersonaje()
     {
@@ -243,12 +241,6 @@ public class Trabajos : Escena
         Assert.Equal(40, puntosMision2.puntos2);
     }
 
-    public static void Sumar(int dato)
-    {
-        NotificationCenter.DefaultCenter().PostNotification(null, "IncrementarPuntos", dato);
-        Host.Frame(0.25f);
-    }
-
     [Fact]
     public void Record()
     {
@@ -352,20 +344,6 @@ public class Trabajos : Escena
         Assert.Null(SceneManager.loadedScene);
         Correr(0.25f);
         Assert.Equal("Nivel2", SceneManager.loadedScene);
-    }
-
-    public static CargandoNivel PantallaDeCarga(bool falsa)
-    {
-        CargandoNivel carga = Objeto().AddComponent<CargandoNivel>();
-        carga.loadingScreenBG = Objeto(false);
-        carga.progressBar = Objeto(false).AddComponent<Slider>();
-        carga.textLoading = Objeto(false).AddComponent<Text>();
-        carga.isFakeLoadingBar = falsa;
-        carga.fakeIncrement = carga.fakeTiming = 0.5f;
-        carga.LoadLevel01();
-        Assert.True(carga.loadingScreenBG.activeSelf && carga.progressBar.gameObject.activeSelf && carga.textLoading.gameObject.activeSelf);
-        Assert.Equal("Cargando...", carga.textLoading.text);
-        return carga;
     }
 
     [Fact]
