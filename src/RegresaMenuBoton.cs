@@ -20,7 +20,10 @@ public class RegresaMenuBoton : MonoBehaviour
         MoverFondo.fon1 = 0;
         MoverFondoCiudad.fon2 = 0;
         Puntos.puntos = 0;
+        Puntos.mision1Completado = false;
+        controlPuntos.mision2Inicia = false;
         puntosMision2.puntos2 = 0;
+        puntosMision2.mision3Inicia = false;
         puntosMision3.puntos4 = 0;
         MoverElravel.inicia = 3;
         CanvaInstrucciones.SetActive(true);

@@ -293,9 +293,11 @@ public class Trabajos : Escena
         MoverElravel.inicia = 1;
         MoverElravel.velocidadMovimiento = 9;
         MoverFondo.fon1 = MoverFondoCiudad.fon2 = 1;
+        Puntos.mision1Completado = controlPuntos.mision2Inicia = puntosMision2.mision3Inicia = true;
 
         boton.regresarMenu();
         Assert.Equal(0, Puntos.puntos + puntosMision2.puntos2 + puntosMision3.puntos4 + MoverFondo.fon1 + MoverFondoCiudad.fon2);
+        Assert.False(Puntos.mision1Completado || controlPuntos.mision2Inicia || puntosMision2.mision3Inicia);
         Assert.Equal(3, MoverElravel.inicia);
         Assert.Equal(2.5f, MoverElravel.velocidadMovimiento);
         Assert.Equal(3, CamaraElravel.n);
@@ -317,6 +319,7 @@ public class Trabajos : Escena
         meta.AudioAbajo.Play();
         MoverElravel.inicia = 1;
         Puntos.puntos = puntosMision2.puntos2 = puntosMision3.puntos4 = MoverFondo.fon1 = MoverFondoCiudad.fon2 = 12;
+        Puntos.mision1Completado = controlPuntos.mision2Inicia = puntosMision2.mision3Inicia = true;
 
         meta.SendMessage("OnTriggerEnter2D", Contacto("Player"));
         Assert.False(meta.AudioArriba.isPlaying || meta.AudioAbajo.isPlaying);
@@ -331,6 +334,7 @@ public class Trabajos : Escena
         Correr(0.25f);
         Assert.Equal("Menu", SceneManager.loadedScene);
         Assert.Equal(0, Puntos.puntos + puntosMision2.puntos2 + puntosMision3.puntos4 + MoverFondo.fon1 + MoverFondoCiudad.fon2);
+        Assert.False(Puntos.mision1Completado || controlPuntos.mision2Inicia || puntosMision2.mision3Inicia);
         Assert.Equal(3, CamaraElravel.n);
     }
 
