@@ -19,9 +19,9 @@ public class terminar : MonoBehaviour {
 		MoverElravel.inicia = 3;
 		canvaFin.SetActive (true);
 		audio.Play ();
-		StartCoroutine(Example());
+		StartCoroutine(VolverAlMenu());
 	}
-	IEnumerator Example() {
+	IEnumerator VolverAlMenu() {
 		// Seven-second pause lets the end screen and closing sound play before resetting statics.
 		yield return new WaitForSeconds(7);
 		CamaraElravel.n = 3;
