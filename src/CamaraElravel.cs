@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Follows the player 3 units ahead on x and fixes z at -8; n picks the vertical behaviour.
+/// Follows the player 3 units ahead on x and fixes z at -8; modo picks the vertical behaviour.
 /// </summary>
 public class CamaraElravel : MonoBehaviour
 {
@@ -12,14 +12,14 @@ public class CamaraElravel : MonoBehaviour
   /// <summary>
   /// Static, so it survives scene loads; it is set to 3 when returning to the menu.
   /// </summary>
-  public static int n = 1;
+  public static int modo = 1;
 
 
     private void LateUpdate()
     {
 
         // Any value other than 1, 2 or 3 leaves the camera where it is.
-        switch (n)
+        switch (modo)
         {
             case 1:
                 if (player = GameObject.FindWithTag("Player"))

@@ -16,7 +16,7 @@ public class RegresaMenuBoton : MonoBehaviour
         MoverFondo.moverScroll = 2;
         MoverFondoCiudad.moverScroll2 = 2;
         // Camera mode 3 pins the camera height at 0.
-        CamaraElravel.n = 3;
+        CamaraElravel.modo = 3;
         MoverFondo.fon1 = 0;
         MoverFondoCiudad.fon2 = 0;
         Puntos.puntos = 0;

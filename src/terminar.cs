@@ -24,7 +24,7 @@ public class terminar : MonoBehaviour {
 	IEnumerator VolverAlMenu() {
 		// Seven-second pause lets the end screen and closing sound play before resetting statics.
 		yield return new WaitForSeconds(7);
-		CamaraElravel.n = 3;
+		CamaraElravel.modo = 3;
 		MoverFondo.fon1 = 0;
 		MoverFondoCiudad.fon2 = 0;
 		Puntos.puntos = 0;

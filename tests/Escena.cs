@@ -29,7 +29,7 @@ public abstract class Escena
         puntosMision2.puntos2 = 0;
         puntosMision2.mision3Inicia = false;
         puntosMision3.puntos4 = 0;
-        CamaraElravel.n = 1;
+        CamaraElravel.modo = 1;
         mar.enMar = false;
         MoverFondo.moverScroll = MoverFondo.fon1 = MoverFondoCiudad.moverScroll2 = MoverFondoCiudad.fon2 = 0;
         GeneradorPlataformas.activarGenerador = true;

@@ -73,7 +73,7 @@ public class Reglas : Escena
         Objeto(true, "Player").transform.position = new Vector3(2, 5, 0);
         Transform camara = Objeto().AddComponent<CamaraElravel>().transform;
         camara.position = new Vector3(0, 1, -10);
-        CamaraElravel.n = 4;
+        CamaraElravel.modo = 4;
         mar.enMar = true;
         Host.Frame(0.25f);
         Assert.Equal(new Vector3(0, 1, -10), camara.position);

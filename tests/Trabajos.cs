@@ -144,10 +144,10 @@ public class Trabajos : Escena
         Assert.Equal(new Vector3(5, 1, -10), camaras[0].position);
         Assert.Equal(new Vector3(5, 1, -10), camaras[1].position);
         Assert.Equal(new Vector3(5, 1, -8), camaras[2].position);
-        CamaraElravel.n = 2;
+        CamaraElravel.modo = 2;
         Host.Frame(0.25f);
         Assert.Equal(new Vector3(5, -7, -8), camaras[2].position);
-        CamaraElravel.n = 3;
+        CamaraElravel.modo = 3;
         mar.enMar = true;
         Host.Frame(0.25f);
         Assert.Equal(new Vector3(5, 0, -8), camaras[2].position);
@@ -300,7 +300,7 @@ public class Trabajos : Escena
         Assert.False(Puntos.mision1Completado || controlPuntos.mision2Inicia || puntosMision2.mision3Inicia);
         Assert.Equal(3, MoverElravel.inicia);
         Assert.Equal(2.5f, MoverElravel.velocidadMovimiento);
-        Assert.Equal(3, CamaraElravel.n);
+        Assert.Equal(3, CamaraElravel.modo);
         Assert.Equal(2, MoverFondo.moverScroll);
         Assert.Equal(2, MoverFondoCiudad.moverScroll2);
         Assert.True(boton.CanvaInstrucciones.activeSelf);
@@ -335,7 +335,7 @@ public class Trabajos : Escena
         Assert.Equal("Menu", SceneManager.loadedScene);
         Assert.Equal(0, Puntos.puntos + puntosMision2.puntos2 + puntosMision3.puntos4 + MoverFondo.fon1 + MoverFondoCiudad.fon2);
         Assert.False(Puntos.mision1Completado || controlPuntos.mision2Inicia || puntosMision2.mision3Inicia);
-        Assert.Equal(3, CamaraElravel.n);
+        Assert.Equal(3, CamaraElravel.modo);
     }
 
     [Fact]
