@@ -33,7 +33,6 @@ public class CompartirFacebook : MonoBehaviour
         intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "SURVIVOR GAME");
 
         AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
-        AndroidJavaClass fileClass = new AndroidJavaClass("java.io.File");
         AndroidJavaObject fileObject = new AndroidJavaObject("java.io.File", MyimageToFacebook);
         AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("fromFile", fileObject);
         intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
